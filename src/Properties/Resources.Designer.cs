@@ -50,9 +50,9 @@ namespace Dictionary.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
-        internal static System.Drawing.Bitmap AlternateTools2k16 {
+        internal static System.Drawing.Bitmap DorneNia2k16 {
             get {
-                object obj = ResourceManager.GetObject("AlternateTools2k16", resourceCulture);
+                object obj = ResourceManager.GetObject("DorneNia2k16", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
