@@ -79,9 +79,10 @@ namespace Dictionary
 
             // The panel grows with the message, the window with the panel and the button row
             PnlBackground.Height = Math.Max(ImgIcon.Bottom, LblMessage.Bottom) + m_tOptions.CalcDPIValue(16);
-            ClientSize = new Size(Math.Max(m_tOptions.CalcDPIValue(360), LblMessage.Right + m_tOptions.CalcDPIValue(16)),
+            iLeft = tlButtons.Count * (BtnOK.Width + m_tOptions.CalcDPIValue(6)) + m_tOptions.CalcDPIValue(6);
+            ClientSize = new Size(Math.Max(Math.Max(m_tOptions.CalcDPIValue(360), iLeft), LblMessage.Right + m_tOptions.CalcDPIValue(16)),
                 PnlBackground.Height + BtnOK.Height + m_tOptions.CalcDPIValue(14));
-            iLeft = ClientSize.Width - tlButtons.Count * (BtnOK.Width + m_tOptions.CalcDPIValue(6)) - m_tOptions.CalcDPIValue(6);
+            iLeft = ClientSize.Width - iLeft + m_tOptions.CalcDPIValue(6);
             foreach (Button tButton in new Button[] { BtnOK, BtnYes, BtnYesToAll, BtnNo, BtnNoToAll, BtnCancel })
                 tButton.Visible = tlButtons.Contains(tButton);
             foreach (Button tButton in tlButtons)
