@@ -521,7 +521,7 @@ namespace Dictionary
 			List<int>				liResults = new List<int>();
 
 			// Normal search, exact matches go first, then substring searches
-			// Substring searching can be disabled
+			// Substring searching can be disabled, and so can the vice versa search in the explanation column
 
 			if( SearchEntryInDictionary( liResults, sTerm, ciColumnTerm, ciColumnExplanation, false ) )
 			{
@@ -531,8 +531,11 @@ namespace Dictionary
 					SearchEntryInDictionary( liResults, sTerm, ciColumnTerm, ciColumnExplanation, true );
 				}
 				// Continue with the rest
-				SearchEntryInDictionary( liResults, sTerm, ciColumnExplanation, ciColumnTerm, false );
-				if( ! m_bNoSubstringSearch )
+				if( ! m_bNoViceVersaSearch )
+				{
+					SearchEntryInDictionary( liResults, sTerm, ciColumnExplanation, ciColumnTerm, false );
+				}
+				if( ! m_bNoSubstringSearch && ! m_bNoViceVersaSearch )
 				{
 					SearchEntryInDictionary( liResults, sTerm, ciColumnExplanation, ciColumnTerm, true );
 				}
@@ -540,8 +543,11 @@ namespace Dictionary
 			else
 			{
 				// Continue with the rest
-				SearchEntryInDictionary( liResults, sTerm, ciColumnExplanation, ciColumnTerm, false );
-				if( ! m_bNoSubstringSearch )
+				if( ! m_bNoViceVersaSearch )
+				{
+					SearchEntryInDictionary( liResults, sTerm, ciColumnExplanation, ciColumnTerm, false );
+				}
+				if( ! m_bNoSubstringSearch && ! m_bNoViceVersaSearch )
 				{
 					SearchEntryInDictionary( liResults, sTerm, ciColumnExplanation, ciColumnTerm, true );
 				}
