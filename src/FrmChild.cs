@@ -1487,10 +1487,12 @@ namespace Dictionary
         {
             FrmEditData tEditData = new FrmEditData(this.Font, m_tLanguage, ref m_tOptions, ref m_tDictionary);
 
-            // The caption is refreshed only on OK, since the dialog works on the dictionary passed
-            // by reference.
+            // The shown entry and the caption are refreshed only on OK, since the dialog works on
+            // the dictionary passed by reference; the fields then show the entry now at the
+            // current index, so a later modify does not write the old fields over another entry.
             if (tEditData.ShowDialog() == DialogResult.OK)
             {
+                BtnCurrentEntry_Click(null, null);
                 PerformUpdateTitles(true);
                 return true;
             }
