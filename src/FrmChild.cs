@@ -395,7 +395,7 @@ namespace Dictionary
                     return;
                 }
 
-                System.Diagnostics.Process.Start(tUri.AbsoluteUri);
+                m_tOptions.StartProcess(tUri.AbsoluteUri);
                 return;
             }
 

@@ -62,7 +62,7 @@ namespace Dictionary
         private void BtnPathOpen_Click(object sender, EventArgs e)
         {
             try {
-                Process.Start(Path.GetDirectoryName(m_tChild.m_sFileName));
+                m_tOptions.StartProcess(Path.GetDirectoryName(m_tChild.m_sFileName));
             } catch (Exception) { }
         }
 
