@@ -83,12 +83,6 @@ namespace Dictionary
             this.m_tOptions.m_sLanguageName = (string)this.LstLanguages.Items[iIndex];
         }
 
-        private void LstLanguages_DoubleClick(object sender, EventArgs e)
-        {
-            if (this.LstLanguages.SelectedIndex >= 0)
-                this.BtnOK.PerformClick();
-        }
-
         // Language routines
         private void SetLanguage()
         {
@@ -156,7 +150,6 @@ namespace Dictionary
             this.LstLanguages.Name = "LstLanguages";
             this.LstLanguages.Size = new Size(276, 170);
             this.LstLanguages.TabIndex = 1;
-            this.LstLanguages.DoubleClick += new EventHandler(this.LstLanguages_DoubleClick);
 
             // 
             // BtnCancel
