@@ -347,6 +347,7 @@ namespace Dictionary
             StartPosition = FormStartPosition.Manual;
             Text = "Unnamed";
             FormClosing += new FormClosingEventHandler(FrmChild_FormClosing);
+            FormClosed += new FormClosedEventHandler(FrmChild_FormClosed);
             DragDrop += new DragEventHandler(FrmChild_DragDrop);
             DragEnter += new DragEventHandler(FrmChild_DragEnter);
             PnlDate.ResumeLayout(false);

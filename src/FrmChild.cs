@@ -227,8 +227,8 @@ namespace Dictionary
                                 m_tFormParent.m_bSaveAll = false;
                                 return;
 
-                            // The parent's save handler is called with this window's sender and
-                            // event arguments, so the save runs before the tab is removed.
+                            // The parent's save handler is called with this window as sender,
+                            // so it saves this window's dictionary, not the active one.
                             case FrmMessageBox.MessageBoxResult.MBR_YES:
                                 m_tFormParent.MenSave_Click(sender, e);
                                 m_tFormParent.m_bSaveAll = false;
@@ -257,14 +257,19 @@ namespace Dictionary
                     }
                 }
 
-                m_tFormParent.RemoveMDIChildTab(this);
                 e.Cancel = false;
             }
 
-            m_tFormParent.RemoveMDIChildTab(this);
             e.Cancel = false;
+        }
 
-            // The dictionary contents are released at the end of the closing handler.
+        /// <summary>
+        /// Form closed call: the tab and the dictionary contents go only when the window has
+        /// really closed, not when a later window cancels the close.
+        /// </summary>
+        private void FrmChild_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            m_tFormParent.RemoveMDIChildTab(this);
             m_tDictionary.ClearDictionary();
         }
 

@@ -492,14 +492,15 @@ namespace Dictionary
 		}
 
 		/// <summary>
-		/// Saves the active dictionary to its own file when that file exists, otherwise asks for a
-		/// name; a new dictionary with an empty file name therefore always goes through Save As.
+		/// Saves the sending dictionary window (a closing child passes itself), else the active
+		/// one, to its own file when that file exists, otherwise asks for a name; a new dictionary
+		/// with an empty file name therefore always goes through Save As.
 		/// </summary>
 		public void MenSave_Click(object sender, EventArgs e)
 		{
 			FrmChild tChild;
 
-			tChild = (FrmChild) this.ActiveMdiChild;
+			tChild = (sender is FrmChild) ? (FrmChild) sender : (FrmChild) this.ActiveMdiChild;
 			if (tChild != null)
 			{
 				// A successful save also moves the file to the top of the recent list.
@@ -510,7 +511,7 @@ namespace Dictionary
 				}
 				else
 				{
-      				// The same sender and arguments are passed on; MenSaveAs_Click uses neither.
+      				// The same sender is passed on, so Save As names the same window.
       				MenSaveAs_Click(sender, e);
 				}
 			}
@@ -518,7 +519,7 @@ namespace Dictionary
 
 		public void MenSaveAs_Click(object sender, EventArgs e)
 		{
-			FrmChild tChild = (FrmChild) this.ActiveMdiChild;
+			FrmChild tChild = (sender is FrmChild) ? (FrmChild) sender : (FrmChild) this.ActiveMdiChild;
 			if (tChild != null)
 			{
 				// Same pause/restore bracket as MenOpen_Click around the save dialog.
