@@ -1179,7 +1179,7 @@ namespace Dictionary
 					iIndex = 0;
 				else
 					iIndex++;
-				// ShowMDIChild selects the matching tab, which activates the child.
+				// ShowMDIChild selects the matching tab and activates the child.
 				tActive = (FrmChild) MdiChildren[iIndex];
 				this.ShowMDIChild(tActive);
 			}
@@ -1608,10 +1608,13 @@ namespace Dictionary
 					}
 					else
 					{
-						// The prepared child is marked unmodified so closing it brings no save
-						// prompt, then the existing window is shown.
-						tChild.m_tDictionary.UnsetModified();
-						tChild.Close();
+						// A newly prepared child is marked unmodified so closing it brings no save
+						// prompt; a reused child stays open. Then the existing window is shown.
+						if (bCreateTabpage)
+						{
+							tChild.m_tDictionary.UnsetModified();
+							tChild.Close();
+						}
 						ShowMDIChild(tActiveChild);
 						return null;
 					}
@@ -1663,6 +1666,9 @@ namespace Dictionary
 			if (iIndex >=0 && iIndex < TabFolders.TabPages.Count)
 			{
 				TabFolders.TabPages.RemoveAt(iIndex);
+				// The child of the tab selected now is shown, so tab and dictionary stay in step.
+				if (TabFolders.SelectedTab != null)
+					ShowMDIChild((FrmChild) TabFolders.SelectedTab.Tag);
 			}
 		}
 
@@ -1673,10 +1679,11 @@ namespace Dictionary
 
 			if (iIndex >=0 && iIndex < TabFolders.TabPages.Count)
 			{
-				// Selecting a tab raises SelectedIndexChanged, which activates the child; when the
-				// tab is already selected no event fires, so BringToFront and the menu sync are
-				// also done here.
+				// Selecting a tab raises SelectedIndexChanged only while the tab strip is shown and
+				// the tab was not selected yet, so the child is activated and the menu synced here
+				// as well.
 				TabFolders.SelectedIndex = iIndex;
+				ActivateMdiChild(tChild);
 				tChild.BringToFront();
 				// Update childs settings in for fast editing mode, control key... etc.
 				UpdateMDIChildSettings(tChild);
