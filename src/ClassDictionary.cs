@@ -462,8 +462,8 @@ namespace Dictionary
 
 		public bool DeleteEntry( string sTerm )
 		{
-			// Deletes an entry, delete the row
-			int iRow = FindValueInColumn( ciColumnTerm, sTerm, TAB_SEARCHMODE.TAB_SEARCHMODE_EXACTCASE );
+			// Deletes the current entry when it has this term, else the first entry with it
+			int iRow = ( GetTerm( m_iCurrentIndex ) == sTerm ) ? m_iCurrentIndex : FindValueInColumn( ciColumnTerm, sTerm, TAB_SEARCHMODE.TAB_SEARCHMODE_EXACTCASE );
 
 			if( iRow == -1 )
 			{
@@ -972,6 +972,8 @@ namespace Dictionary
 				}
 			}
 
+			// A step is undone once only
+			ClearUndoBuffer();
 			return true;
 		}
 

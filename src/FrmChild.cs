@@ -1018,9 +1018,8 @@ namespace Dictionary
             }
             else
             {
-                // For a newly appended entry iModifyIndex is still -1, so UpdateEntryValues clears
-                // the fields as well; only a merged or overwritten entry is shown again.
-                UpdateEntryValues(iModifyIndex);
+                // The current index is the appended, merged or overwritten entry.
+                UpdateEntryValues(m_tDictionary.GetCurrentIndex());
             }
 
             PerformUpdateTitles(false);

@@ -110,6 +110,55 @@ namespace Dictionary.Tests
         }
 
         [Fact]
+        public void DeleteTheShownEntryUndoOnceAndKeepAnAddedEntryInTheFields()
+        {
+            TestHelpers.UseNewSettingsFolder();
+            FrmDictionary tMain = TestHelpers.StartMainWindow();
+            try
+            {
+                FrmChild tChild = (FrmChild)tMain.ActiveMdiChild;
+                Fill(tChild, "bank", "Ufer", "");
+                tChild.PerformAction(FrmChild.ActionType.AddEntry);
+                Assert.Equal("", Term(tChild));
+                Fill(tChild, "bank", "Sitzbank", "");
+                tChild.PerformAction(FrmChild.ActionType.AddEntry);
+
+                // Delete the second bank, the one shown: the first stays
+                tChild.PerformEntryNavigation(FrmChild.EntryNavigation.Last);
+                Assert.Equal("Sitzbank", Explanation(tChild));
+                tChild.PerformAction(FrmChild.ActionType.DeleteEntry);
+                Assert.Equal(1, tChild.m_tDictionary.GetRows());
+                Assert.Equal("Ufer", tChild.m_tDictionary.GetExplanation(0));
+
+                // Undo restores it once; a second Undo does nothing
+                tChild.PerformAction(FrmChild.ActionType.Undo);
+                Assert.Equal(2, tChild.m_tDictionary.GetRows());
+                tChild.PerformAction(FrmChild.ActionType.Undo);
+                Assert.Equal(2, tChild.m_tDictionary.GetRows());
+
+                // Clear after adding off: the added entry stays in the fields; Undo removes it once
+                tMain.m_tOptions.m_bClearAfterAdding = false;
+                Fill(tChild, "kiwi", "Kiwi", "");
+                tChild.PerformAction(FrmChild.ActionType.AddEntry);
+                Assert.Equal("kiwi", Term(tChild));
+                Assert.Equal("Kiwi", Explanation(tChild));
+                tChild.PerformAction(FrmChild.ActionType.Undo);
+                tChild.PerformAction(FrmChild.ActionType.Undo);
+                Assert.Equal(2, tChild.m_tDictionary.GetRows());
+
+                // Delete all entries of a term removes both banks
+                tMain.m_tOptions.m_bUniqueTermsDeleteAll = true;
+                tChild.PerformEntryNavigation(FrmChild.EntryNavigation.Last);
+                tChild.PerformAction(FrmChild.ActionType.DeleteEntry);
+                Assert.Equal(0, tChild.m_tDictionary.GetRows());
+            }
+            finally
+            {
+                TestHelpers.WithDialog<FrmMessageBox>(tMain.Close, tBox => TestHelpers.Click(tBox, "BtnNo"));
+            }
+        }
+
+        [Fact]
         public void CutCopyAndPasteAnEntry()
         {
             TestHelpers.UseNewSettingsFolder();
