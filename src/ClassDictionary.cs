@@ -16,8 +16,8 @@ namespace Dictionary
 		public static int				ciColumnDate = 2;
 		public static int				ciColumnCategory = 3;
 		public static int				ciMaxResults = 50;
-		public static int				ciColumnUndoAction = 3;
-		public static int				ciColumnUndoRow = 4;
+		public static int				ciColumnUndoAction = 4;
+		public static int				ciColumnUndoRow = 5;
 		public static int				ciColumnWidth = ciColumnCategory+1;
 
 		private	static string			csLineFeed = "\r\n";
@@ -316,11 +316,12 @@ namespace Dictionary
 				return false;
 			}
 
-			// Everything is ok
-			SetTerm( saValues[0], iRow );
-			SetExplanation( saValues[1], iRow );
-			SetDate( saValues[2], iRow );
-			SetCategory( saValues[3], iRow );
+			// Everything is ok, the row before the paste is kept for undo
+			FillUndoBuffer( UndoType.Modified, iRow );
+			SetValue( ciColumnTerm, iRow, saValues[0] );
+			SetValue( ciColumnExplanation, iRow, saValues[1] );
+			SetValue( ciColumnDate, iRow, saValues[2] );
+			SetValue( ciColumnCategory, iRow, saValues[3] );
 
 			return true;
 		}
@@ -919,6 +920,7 @@ namespace Dictionary
 			m_tUndoBuffer.SetValue( ciColumnTerm, 0, GetTerm( iRow ) );
 			m_tUndoBuffer.SetValue( ciColumnExplanation, 0, GetExplanation( iRow ) );
 			m_tUndoBuffer.SetValue( ciColumnDate, 0, GetDate( iRow ) );
+			m_tUndoBuffer.SetValue( ciColumnCategory, 0, GetCategory( iRow ) );
 			m_tUndoBuffer.SetValue( ciColumnUndoAction, 0, (int)tType );
 			m_tUndoBuffer.SetValue( ciColumnUndoRow, 0, iRow );
 			return true;
@@ -959,6 +961,7 @@ namespace Dictionary
 					SetValue( ciColumnTerm, iRow, m_tUndoBuffer.GetValue( ciColumnTerm, 0 ) );
 					SetValue( ciColumnExplanation, iRow, m_tUndoBuffer.GetValue( ciColumnExplanation, 0 ) );
 					SetValue( ciColumnDate, iRow, m_tUndoBuffer.GetValue( ciColumnDate, 0 ) );
+					SetValue( ciColumnCategory, iRow, m_tUndoBuffer.GetValue( ciColumnCategory, 0 ) );
 					break;
 				}
 
@@ -968,6 +971,7 @@ namespace Dictionary
 					SetValue( ciColumnTerm, iRow, m_tUndoBuffer.GetValue( ciColumnTerm, 0 ) );
 					SetValue( ciColumnExplanation, iRow, m_tUndoBuffer.GetValue( ciColumnExplanation, 0 ) );
 					SetValue( ciColumnDate, iRow, m_tUndoBuffer.GetValue( ciColumnDate, 0 ) );
+					SetValue( ciColumnCategory, iRow, m_tUndoBuffer.GetValue( ciColumnCategory, 0 ) );
 					break;
 				}
 			}

@@ -241,6 +241,14 @@ namespace Dictionary
         /// <param name="iRow"></param>
        public void ResetEntry(int iRow)
         {
+            if (IsEntryDone(iRow))
+            {
+                m_iDoneCount--;
+                if (IsEntryDoneCorrect(iRow))
+                    m_iCorrectCount--;
+                else
+                    m_iFalseCount--;
+            }
             SetValue(m_ciTrainingColVal, iRow, m_ciTrainingResultUndone);
         }
 

@@ -106,7 +106,7 @@ namespace Dictionary
             LblDate.Name = "LblDate";
             LblDate.Size = new Size(55, 15);
             LblDate.TabIndex = 1;
-            LblDate.Text = "Category";
+            LblDate.Text = "Date";
 
             // LblDateValue
             LblDateValue.AutoSize = true;

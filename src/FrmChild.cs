@@ -1264,7 +1264,7 @@ namespace Dictionary
                 m_tDictionary.FillUndoBuffer(ClassDictionary.UndoType.Deleted, m_tDictionary.GetCurrentIndex());
                 m_tDictionary.DeleteRow(m_tDictionary.GetCurrentIndex());
                 ClearEntryValues();
-                PerformUpdateInfo();
+                PerformUpdateTitles(true);
             }
 
             m_bIsSearchResult = false;
@@ -1317,7 +1317,7 @@ namespace Dictionary
             // show that row.
             m_tDictionary.SetFromClipboardTest(sClipboard, iIndex);
             UpdateEntryValues(iIndex);
-            PerformUpdateInfo();
+            PerformUpdateTitles(true);
             m_bIsSearchResult = false;
             return true;
         }
@@ -1381,6 +1381,7 @@ namespace Dictionary
             FrmProperties tProperties = new FrmProperties(Font, m_tLanguage, m_tOptions, this);
 
             tProperties.ShowDialog();
+            tProperties.Dispose();
         }
 
         /// <summary>
@@ -1465,6 +1466,7 @@ namespace Dictionary
 
             FrmPrintPreview tPreview = new FrmPrintPreview(Font, m_tLanguage, m_tOptions, tContent, tColumnWidth, tTitle);
             tPreview.ShowDialog();
+            tPreview.Dispose();
         }
 
         /// <summary>
@@ -1496,11 +1498,13 @@ namespace Dictionary
             // current index, so a later modify does not write the old fields over another entry.
             if (tEditData.ShowDialog() == DialogResult.OK)
             {
+                tEditData.Dispose();
                 BtnCurrentEntry_Click(null, null);
                 PerformUpdateTitles(true);
                 return true;
             }
 
+            tEditData.Dispose();
             return false;
         }
 
@@ -1532,8 +1536,9 @@ namespace Dictionary
                 bChanged = true;
             }
 
-            // The dialog's data is released whether the user pressed OK or not.
+            // The dialog's data and the dialog are released whether the user pressed OK or not.
             tOverview.ClearAllData();
+            tOverview.Dispose();
 
             return bChanged;
         }
@@ -1551,9 +1556,11 @@ namespace Dictionary
             
             if (tTranslator.ShowDialog() == DialogResult.OK)
             {
+                tTranslator.Dispose();
                 return true;
             }
 
+            tTranslator.Dispose();
             return false;
         }
 

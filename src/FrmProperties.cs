@@ -161,7 +161,6 @@ namespace Dictionary
             m_sMinTerm = "";
             m_sMaxExplanation = "";
             m_sMinExplanation = "";
-            EdtCharset.Text = m_tChild.m_tDictionary.GetCharsetLoaded();
             for (int i = 0; i < m_iEntryCount; i++)
             {
                 sTerm = m_tChild.m_tDictionary.GetTerm(i);
@@ -187,6 +186,7 @@ namespace Dictionary
 
         private void FillTextStatistics()
         {
+            EdtCharset.Text = m_tChild.m_tDictionary.GetCharsetLoaded();
             EdtEntryCount.Text = m_tChild.m_tDictionary.GetRows().ToString();
             EdtMaxTerm.Text = m_iMaxTermLength.ToString() + " ('" + m_sMaxTerm + "')";
             EdtMinTerm.Text = m_iMinTermLength.ToString() + " ('" + m_sMinTerm + "')";

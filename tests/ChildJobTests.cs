@@ -90,6 +90,7 @@ namespace Dictionary.Tests
                 Assert.Equal(2, tChild.m_tDictionary.GetRows());
                 tChild.PerformAction(FrmChild.ActionType.Undo);
                 Assert.Equal("house", tChild.m_tDictionary.GetTerm(0));
+                Assert.Equal("building", tChild.m_tDictionary.GetCategory(0));
 
                 // Preset, then fast editing disables all but Add
                 Fill(tChild, "tree", "Baum", "");
@@ -177,6 +178,18 @@ namespace Dictionary.Tests
                 Fill(tChild, "", "", "");
                 tChild.PerformAction(FrmChild.ActionType.PasteEntry);
                 Assert.Equal(4, tChild.m_tDictionary.GetRows());
+
+                // A term without explanation is overwritten by the paste; Undo brings it back
+                tChild.m_tDictionary.SetCategory("", 1);
+                tChild.PerformEntryNavigation(FrmChild.EntryNavigation.First);
+                tChild.PerformEntryNavigation(FrmChild.EntryNavigation.Next);
+                tChild.PerformAction(FrmChild.ActionType.CopyEntry);
+                tChild.PerformEntryNavigation(FrmChild.EntryNavigation.First);
+                Fill(tChild, "horse", "", "");
+                tChild.PerformAction(FrmChild.ActionType.PasteEntry);
+                Assert.Equal("mouse", tChild.m_tDictionary.GetTerm(0));
+                tChild.PerformAction(FrmChild.ActionType.Undo);
+                Assert.Equal("horse animal", tChild.m_tDictionary.GetTerm(0) + " " + tChild.m_tDictionary.GetCategory(0));
             }
             finally
             {

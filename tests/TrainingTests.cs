@@ -169,6 +169,13 @@ namespace Dictionary.Tests
             Assert.False(tTraining.IsEntryDone(1));
             Assert.False(tTraining.ResetWrongs());
 
+            // Resetting a right and a wrong answer counts each back once
+            tTraining.SetEntryDone(1, false);
+            tTraining.ResetEntry(0);
+            tTraining.ResetEntry(1);
+            tTraining.ResetEntry(1);
+            Assert.Equal(new int[] { 2, 2, 0 }, new int[] { tTraining.GetDoneCount(), tTraining.GetCorrectCount(), tTraining.GetFalseCount() });
+
             tTraining.ResetAllEntries();
             tTraining.SetRandomOrder(true);
             HashSet<int> tsAsked = new HashSet<int>();
