@@ -146,9 +146,9 @@ namespace Dictionary
 			m_iCurrentIndex = iIndex;
 		}
 
-		public void SetNoSubStringSearch( bool bSearch )
+		public void SetNoSubStringSearch( bool bNoSubstringSearch )
 		{
-			m_bNoSubstringSearch = bSearch;
+			m_bNoSubstringSearch = bNoSubstringSearch;
 		}
 
 		public bool GetNoSubStringSearch()
@@ -156,9 +156,9 @@ namespace Dictionary
 			return m_bNoSubstringSearch;
 		}
 
-		public void SetNoViceVersaSearch( bool bSearch )
+		public void SetNoViceVersaSearch( bool bNoViceVersaSearch )
 		{
-			m_bNoViceVersaSearch = bSearch;
+			m_bNoViceVersaSearch = bNoViceVersaSearch;
 		}
 
 		public bool GetNoViceVersaSearch()
@@ -293,13 +293,13 @@ namespace Dictionary
 			return sReturn.ToString();
 		}
 
-		public bool SetFromClipboardTest( string sText, int iRow )
+		public bool SetFromClipboardText( string sText, int iRow )
 		{
 			// Sets the line from a clipboard text, returns false if this was not possible
 
 			string[]			saValues = sText.Split( new string[] { ClassDictionary.csClipboardBreak }, StringSplitOptions.None );
 						
-			// Incorrect values? May not be added, expects exactly ciColumnWitdh values
+			// Incorrect values? May not be added, expects exactly ciColumnWidth values
 			if( iRow < 0 || iRow >= GetRows() )
 			{
 				return false;
@@ -327,7 +327,7 @@ namespace Dictionary
 		}
 
 		// Sorting
-		public void SortDictonary( int iColumn, bool bAscending )
+		public void SortDictionary( int iColumn, bool bAscending )
 		{
 			// Sorting always takes the whole line
 			if( iColumn >= m_iColumnWidth || iColumn < 0 )

@@ -25,7 +25,7 @@ namespace Dictionary
 		public const string		DICTIONARY_DATETIME_FORMAT = "yyyy-MM-dd HH:mm:ss";
 		public const string		DICTIONARY_DATETIME_BACKUP = "_yyyyMMdd_HHmmss";
 		// Shown as a link by the rich text box; the term follows it, e.g. http://entry/house
-		public const string		DICTIONARY_INTERNAL_LINE = "http://entry/";
+		public const string		DICTIONARY_INTERNAL_LINK = "http://entry/";
 		public const int		DICTIONARY_MAX_RECENT = 10;
 		public const string		LANGUAGE_FILE = "languages.ini";
 		public const string		LANGUAGE_NAME = "LanguageName";

@@ -334,13 +334,13 @@ namespace Dictionary
 
             m_tWords.EraseTable();
             m_tWords.RedefineTable(1, 0);
-            string[] sWords = sbSplitText.ToString().Split(new string[] {CTRANS_WORDSPLIT}, StringSplitOptions.None);
-            for (int i = 0; i < sWords.Length; i++)
+            string[] saWords = sbSplitText.ToString().Split(new string[] {CTRANS_WORDSPLIT}, StringSplitOptions.None);
+            for (int i = 0; i < saWords.Length; i++)
             {
-                if (sWords[i] != "")
+                if (saWords[i] != "")
                 {
                     m_tWords.AddRows(1);
-                    m_tWords.SetValue(0, m_tWords.GetRows()-1, sWords[i]);
+                    m_tWords.SetValue(0, m_tWords.GetRows()-1, saWords[i]);
                 }
             }
 

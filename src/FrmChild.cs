@@ -380,7 +380,7 @@ namespace Dictionary
 
             // Links that contain the internal-link marker jump to another entry. All other link
             // text is treated as a web address.
-            if (sText.Contains(ClassOptions.DICTIONARY_INTERNAL_LINE) == false)
+            if (sText.Contains(ClassOptions.DICTIONARY_INTERNAL_LINK) == false)
             {
                 Uri tUri;
 
@@ -407,7 +407,7 @@ namespace Dictionary
             // The label is everything after the marker. For a link consisting of the marker
             // followed by a term, the term is searched as if it had been typed, and a marker with
             // nothing after it does nothing.
-            sLabel = sText.Substring(ClassOptions.DICTIONARY_INTERNAL_LINE.Length, sText.Length - ClassOptions.DICTIONARY_INTERNAL_LINE.Length);
+            sLabel = sText.Substring(ClassOptions.DICTIONARY_INTERNAL_LINK.Length, sText.Length - ClassOptions.DICTIONARY_INTERNAL_LINK.Length);
             if (sLabel != "")
             {
                 PerformAction(ActionType.SearchEntry, sLabel);
@@ -1157,13 +1157,13 @@ namespace Dictionary
 
             FrmMessageBox tMessageBox = new FrmMessageBox(Font, m_tLanguage, m_tOptions, this);
             FrmMessageBox.MessageBoxResult tResult;
-            string tMessage;
-            string tTitle;
+            string sMessage;
+            string sTitle;
 
-            tMessage = m_sMConfirmSearchResult;
-            tTitle = ClassOptions.DICTIONARY_TITLE + " - " + m_sTitle;
+            sMessage = m_sMConfirmSearchResult;
+            sTitle = ClassOptions.DICTIONARY_TITLE + " - " + m_sTitle;
             // The prompt uses the window's title without the modified marker.
-            tResult = tMessageBox.DoMessageBox(tMessage, tTitle, FrmMessageBox.MessageBoxType.MBT_CONFIRMATION, FrmMessageBox.MessageBoxButtons.MBB_YES_NO_CANCEL);
+            tResult = tMessageBox.DoMessageBox(sMessage, sTitle, FrmMessageBox.MessageBoxType.MBT_CONFIRMATION, FrmMessageBox.MessageBoxButtons.MBB_YES_NO_CANCEL);
             // True means "stop": both No and Cancel return true. Only Yes, or any other answer,
             // lets the edit go on.
             if (tResult == FrmMessageBox.MessageBoxResult.MBR_NO)
@@ -1315,7 +1315,7 @@ namespace Dictionary
 
             // The clipboard text is split into entry values in the chosen row, and the fields then
             // show that row.
-            m_tDictionary.SetFromClipboardTest(sClipboard, iIndex);
+            m_tDictionary.SetFromClipboardText(sClipboard, iIndex);
             UpdateEntryValues(iIndex);
             PerformUpdateTitles(true);
             m_bIsSearchResult = false;
@@ -1346,8 +1346,8 @@ namespace Dictionary
         { 
             FrmMessageBox tMessageBox = new FrmMessageBox(Font, m_tLanguage, m_tOptions, this);
             FrmMessageBox.MessageBoxResult tResult;
-            string tMessage;
-            string tTitle;
+            string sMessage;
+            string sTitle;
 
             // With no changes there is nothing to ask about; true lets the caller go on.
             if (m_tDictionary.IsModified() == false)
@@ -1355,9 +1355,9 @@ namespace Dictionary
                 return true;
             }
 
-            tMessage = m_sMSaveChanges + m_sTitle;
-            tTitle = ClassOptions.DICTIONARY_TITLE + " - " + m_sTitle;
-            tResult = tMessageBox.DoMessageBox(tMessage, tTitle, FrmMessageBox.MessageBoxType.MBT_CONFIRMATION, FrmMessageBox.MessageBoxButtons.MBB_YES_NO_CANCEL);
+            sMessage = m_sMSaveChanges + m_sTitle;
+            sTitle = ClassOptions.DICTIONARY_TITLE + " - " + m_sTitle;
+            tResult = tMessageBox.DoMessageBox(sMessage, sTitle, FrmMessageBox.MessageBoxType.MBT_CONFIRMATION, FrmMessageBox.MessageBoxButtons.MBB_YES_NO_CANCEL);
             // Only Cancel returns false. No goes on without saving, and Yes runs the parent's Save
             // As before returning true.
             if (tResult == FrmMessageBox.MessageBoxResult.MBR_CANCEL)
@@ -1391,10 +1391,10 @@ namespace Dictionary
         {
             ClassTable tContent = new ClassTable(m_tOptions.m_sCharset);
             ClassTable tColumnWidth = new ClassTable(m_tOptions.m_sCharset);
-            string tTitle;
+            string sTitle;
 
             // The print title is the window name plus the current local time.
-            tTitle = m_sTitle + " - " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            sTitle = m_sTitle + " - " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 
             // There are four layouts, each with column widths that add up to 100: term and
             // explanation, then date, category or both. Row 0 holds the header texts.
@@ -1464,7 +1464,7 @@ namespace Dictionary
                 }
             }
 
-            FrmPrintPreview tPreview = new FrmPrintPreview(Font, m_tLanguage, m_tOptions, tContent, tColumnWidth, tTitle);
+            FrmPrintPreview tPreview = new FrmPrintPreview(Font, m_tLanguage, m_tOptions, tContent, tColumnWidth, sTitle);
             tPreview.ShowDialog();
             tPreview.Dispose();
         }

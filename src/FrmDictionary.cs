@@ -1824,11 +1824,11 @@ namespace Dictionary
 
 		private void SetLanguageMenu(String sDefLanguage)
 		{
-			// sHome is the wanted language name: the parameter when given, else the default entry
+			// sLanguageName is the wanted language name: the parameter when given, else the default entry
 			// of the language list.
 			String sName = "";
 			String sFile = "";
-			String sHome = "";
+			String sLanguageName = "";
 			ClassInit	tInit = new ClassInit(false, m_tOptions.m_sCharsetInternal);
 
 			tInit.SetCharset(m_tOptions.m_sCharset);
@@ -1839,7 +1839,7 @@ namespace Dictionary
 
 			// First try set language from parameter
 			if (sDefLanguage != "")
-				sHome = sDefLanguage;
+				sLanguageName = sDefLanguage;
 
 			// SetLanguage with an empty path loads no file, so every caption first gets its
 			// built-in English text even if the list cannot be read.
@@ -1848,8 +1848,8 @@ namespace Dictionary
 			if (tInit.LoadFromFile(m_tOptions.m_sLanguagesFile, true))
 			{
 				// An empty parameter falls back to the list's default entry.
-				if (sHome == "")
-					sHome = tInit.EntryGetString(ClassOptions.LANGUAGE_DEFAULT, "");
+				if (sLanguageName == "")
+					sLanguageName = tInit.EntryGetString(ClassOptions.LANGUAGE_DEFAULT, "");
 
 				// If this failed try to load language from file
 				if (m_tOptions.m_sLanguageFile == "")
@@ -1857,16 +1857,16 @@ namespace Dictionary
 					sName = tInit.EntryGetString(ClassOptions.LANGUAGE_NAME, "");
 					sFile = tInit.EntryGetString(ClassOptions.LANGUAGE_FILENAME, "");
 					// Walks the name and file entries in step until either runs out. With pairs
-					// (A, a.lng) and (B, b.lng) and sHome B, the second pair matches and the file
+					// (A, a.lng) and (B, b.lng) and sLanguageName B, the second pair matches and the file
 					// becomes m_sHomeBase + b.lng.
 					while (sName != "" && sFile != "")
 					{
-						if (sName == sHome)
+						if (sName == sLanguageName)
 						{
 							// The matched name is also stored, so FormClosing saves the language
 							// chosen here.
 							m_tOptions.m_sLanguageFile   = m_tOptions.m_sHomeBase + sFile;
-							m_tOptions.m_sLanguageName = sHome;
+							m_tOptions.m_sLanguageName = sLanguageName;
 							break;
 						}
 						sName = tInit.EntryGetNextString(ClassOptions.LANGUAGE_NAME);

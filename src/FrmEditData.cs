@@ -61,7 +61,7 @@ namespace Dictionary
             // category), and the first order item is ascending.
             if (this.ChkSort.Checked)
             {
-                this.m_tDictionary.SortDictonary(this.CbbSortColumn.SelectedIndex, this.CbbSortOrder.SelectedIndex == 0);
+                this.m_tDictionary.SortDictionary(this.CbbSortColumn.SelectedIndex, this.CbbSortOrder.SelectedIndex == 0);
             }
         }
 

@@ -30,8 +30,8 @@ namespace Dictionary
             "\n" +
             "Links\n" +
             "A web address (http://..., https://..., www....) in an explanation opens in the browser when clicked. " +
-            "An internal link is " + ClassOptions.DICTIONARY_INTERNAL_LINE + " followed by a term, e.g. " +
-            ClassOptions.DICTIONARY_INTERNAL_LINE + "house: clicking it searches for that term.\n" +
+            "An internal link is " + ClassOptions.DICTIONARY_INTERNAL_LINK + " followed by a term, e.g. " +
+            ClassOptions.DICTIONARY_INTERNAL_LINK + "house: clicking it searches for that term.\n" +
             "\n" +
             "Additional explanations\n" +
             "At the end of an explanation, additional explanations can be given: positive ones (what the term also " +

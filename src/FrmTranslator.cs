@@ -59,7 +59,7 @@ namespace Dictionary
         private void MenOpenSourceFile_Click(object sender, EventArgs e)
         {
             // The message box is created before the try block so the catch can report errors.
-            FrmMessageBox dlg = new FrmMessageBox(Font, m_tLanguage, m_tOptions, this);
+            FrmMessageBox tMessageBox = new FrmMessageBox(Font, m_tLanguage, m_tOptions, this);
             
             try
             {
@@ -74,13 +74,13 @@ namespace Dictionary
             }
             catch (Exception)
             {
-                dlg.DoMessageBox(m_sMFailedToOpen + ": " + OpdFile.FileName, FrmMessageBox.MessageBoxType.MBT_ERROR);
+                tMessageBox.DoMessageBox(m_sMFailedToOpen + ": " + OpdFile.FileName, FrmMessageBox.MessageBoxType.MBT_ERROR);
             }
         }
         
         private void MenSaveTranslationFile_Click(object sender, EventArgs e)
         {
-            FrmMessageBox dlg = new FrmMessageBox(Font, m_tLanguage, m_tOptions, this);
+            FrmMessageBox tMessageBox = new FrmMessageBox(Font, m_tLanguage, m_tOptions, this);
             
             try
             {
@@ -93,7 +93,7 @@ namespace Dictionary
             }
             catch (Exception)
             {
-                dlg.DoMessageBox(m_sMFailedToSave + ": " + SvdFile.FileName, FrmMessageBox.MessageBoxType.MBT_ERROR);
+                tMessageBox.DoMessageBox(m_sMFailedToSave + ": " + SvdFile.FileName, FrmMessageBox.MessageBoxType.MBT_ERROR);
             }
         }
         
@@ -102,8 +102,8 @@ namespace Dictionary
             bool bStatus;
             string sOriginText;
             
-            int iCount1 = 0;
-            int iCount2 = 0;
+            int iWordsSinceUpdate = 0;
+            int iWordsDone = 0;
             
             ClassTranslator tTranslator = new ClassTranslator(m_tDictionary);
             
@@ -148,16 +148,16 @@ namespace Dictionary
             
             while (bStatus == true)
             {
-                if (iCount1 > iWordsStep)
+                if (iWordsSinceUpdate > iWordsStep)
                 {
-                    iCount1 = 0;
-                    PrbTranslating.Value = iCount2;
+                    iWordsSinceUpdate = 0;
+                    PrbTranslating.Value = iWordsDone;
                     // DoEvents lets the bar repaint and the window stay responsive during the loop
                     // on the UI thread.
                     Application.DoEvents();
                 }
-                iCount1++;
-                iCount2++;
+                iWordsSinceUpdate++;
+                iWordsDone++;
                 
                 bStatus = tTranslator.TranslateWord();
             }
@@ -170,26 +170,26 @@ namespace Dictionary
         
         private void EdtSourceText_KeyDown(object sender, KeyEventArgs e)
         {
-            RichTextBox edtText = (RichTextBox)sender;
+            RichTextBox tEdit = (RichTextBox)sender;
             
             // Ctrl+C, Ctrl+X and Ctrl+V without Shift go through the options helpers. Setting
             // Handled keeps the rich text box from also running its own handling, and Ctrl+Shift
             // combinations fall through unchanged.
             if (e.Control == true && e.Shift == false && e.KeyCode == Keys.C)
             {
-                m_tOptions.RichEditCopy( ref edtText );
+                m_tOptions.RichEditCopy( ref tEdit );
                 e.Handled = true;
             }
 
             if (e.Control == true && e.Shift == false && e.KeyCode == Keys.X)
             {
-                m_tOptions.RichEditCut( ref edtText );
+                m_tOptions.RichEditCut( ref tEdit );
                 e.Handled = true;
             }
             
             if (e.Control == true && e.Shift == false && e.KeyCode == Keys.V)
             {
-                m_tOptions.RichEditPaste( ref edtText );
+                m_tOptions.RichEditPaste( ref tEdit );
                 e.Handled = true;
             }
         }

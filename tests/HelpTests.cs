@@ -45,7 +45,7 @@ namespace Dictionary.Tests
 
                 tChild.PerformAction(FrmChild.ActionType.AddEntry, "house", "a building to live in");
                 tChild.PerformAction(FrmChild.ActionType.ClearAll);
-                ClickLink(tChild, ClassOptions.DICTIONARY_INTERNAL_LINE + "house");
+                ClickLink(tChild, ClassOptions.DICTIONARY_INTERNAL_LINK + "house");
                 Assert.Contains("a building to live in", TestHelpers.Get<RichTextBox>(tChild, "EdtExplanation").Text);
             }
             finally
