@@ -437,7 +437,7 @@ namespace Dictionary
 			for (int i=0; i<slFileNames.Count; i++)
 			{
 				bFileIsChecked = true;
-				sFileName      = (String) slFileNames[i];
+				sFileName      = slFileNames[i];
 				// A dictionary file whose CreateMDIChild call fails is not searched either,
 				// because bFileIsChecked is already false.
 				if (File.Exists(sFileName) && m_tOptions.IsDictionaryFile(sFileName))
@@ -1286,9 +1286,7 @@ namespace Dictionary
 		private void MenCheckUpdate_Click(object sender, EventArgs e)
 		{
 			// The target is built from two ClassOptions constants and handed to StartProcess.
-			String sFile = ClassOptions.DICTIONARY_VERSION_CHECK_WEBLINK + ClassOptions.DICTIONARY_VERSION_CHECK;
-
-			m_tOptions.StartProcess(sFile);
+			m_tOptions.StartProcess(ClassOptions.DICTIONARY_VERSION_CHECK_WEBLINK + ClassOptions.DICTIONARY_VERSION_CHECK);
 		}
 
 		private void MenInfo_Click(object sender, EventArgs e)
@@ -1381,7 +1379,7 @@ namespace Dictionary
 					List<String> sl = m_tMutex.GetFilesToLoad(true);
 					for (int i=0; i<sl.Count; i++)
 					{
-						sFile = (String) sl[i];
+						sFile = sl[i];
 						if (File.Exists(sFile))
 							CreateMDIChild(sFile);
 					}

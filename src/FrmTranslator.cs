@@ -162,8 +162,7 @@ namespace Dictionary
                 bStatus = tTranslator.TranslateWord();
             }
             
-            sOriginText = tTranslator.GetTranslatedText();
-            EdtTranslatedText.Text = sOriginText;
+            EdtTranslatedText.Text = tTranslator.GetTranslatedText();
             
             PrbTranslating.Visible = false;
         }
