@@ -10,7 +10,7 @@ namespace Dictionary
 	public class ClassTable
 	{
 		// A table of strings: rows of cells, all rows with the same column count. It is the base of
-		// the dictionary and the training, and it reads and writes the .adc and CSV formats.
+		// the dictionary and the training, and it reads and writes the .adc format and writes CSV.
 
 		public enum TAB_SEARCHMODE
 		{

@@ -285,7 +285,7 @@ namespace Dictionary
 			List<String> slFileList;
 			bool         bHasChild = false;
 
-			// Are paths in command line found
+			// Is the startup dictionary found
 			if ((m_tOptions.m_sStartupDictionary != "") && File.Exists(m_tOptions.m_sStartupDictionary))
 			{
 				// In single-window mode the startup dictionary is skipped when there are

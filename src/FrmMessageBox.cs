@@ -1,7 +1,7 @@
 /*
  * A modal message box in the style of the other dialogs: an icon and the message on the white
  * background panel, the buttons of the chosen set below it. DoMessageBox shows it and returns which
- * button closed it; closing the window without a button counts as Cancel (or OK for the OK set).
+ * button closed it; closing the window without a button counts as Cancel (No for the Yes/No set, OK for the OK set).
  */
 using System;
 using System.Collections.Generic;

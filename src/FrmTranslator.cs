@@ -112,7 +112,7 @@ namespace Dictionary
             
             // The progress bar is refreshed about 20 times per run. With 100 words the step is 5,
             // so the bar is updated whenever the counter exceeds 5, which is every 6 words. Below
-            // 20 words the step is 0, so the bar updates every second word.
+            // 20 words the step is 0, so the bar updates with every word after the first.
             int iWordsStep = tTranslator.GetWordCount() / 20;
             if (ChkShowOriginWords.Checked == true)
             {
