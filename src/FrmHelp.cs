@@ -46,7 +46,8 @@ namespace Dictionary
             "\n" +
             "Fast editing\n" +
             "Edit > Fast editing mode (Ctrl+E) leaves only the + button active, so many entries can be typed in " +
-            "one after another. Edit > Edit all entries shows the whole dictionary as a table.\n" +
+            "one after another. Edit > Edit all entries sorts all entries, swaps term and explanation or removes " +
+            "dates and categories; View > All entries shows the whole dictionary as a table.\n" +
             "\n" +
             "Training\n" +
             "View > Training asks the entries of the dictionary one by one and counts the right and wrong answers; " +
