@@ -55,8 +55,8 @@ namespace Dictionary
 
             m_sText = "";
             m_sbTranslatedText = new System.Text.StringBuilder("");
-            m_iSearchColumn = 0;
-            m_iTranslationColumn = 1;
+            m_iSearchColumn = ClassDictionary.ciColumnTerm;
+            m_iTranslationColumn = ClassDictionary.ciColumnExplanation;
             m_tSearchMode = ClassTable.TAB_SEARCHMODE.TAB_SEARCHMODE_NOCASE;
         }
 
@@ -183,7 +183,7 @@ namespace Dictionary
             if (!bFound)
             {
                 bFound = false;
-                iPos = this.m_tTranslatedWords.FindValueInColumn(0, sOrigString, ClassTable.TAB_SEARCHMODE.TAB_SEARCHMODE_EXACTCASE);
+                iPos = this.m_tTranslatedWords.FindValueInColumn(ClassDictionary.ciColumnTerm, sOrigString, ClassTable.TAB_SEARCHMODE.TAB_SEARCHMODE_EXACTCASE);
                 if (iPos != -1)
                 {
                     bFound = true;
@@ -276,8 +276,8 @@ namespace Dictionary
             {
                 // now store this for later use
                 this.m_tTranslatedWords.AddRows(1);
-                m_tTranslatedWords.SetValue(0, m_tTranslatedWords.GetRows() - 1, sOrigString);
-                m_tTranslatedWords.SetValue(1, m_tTranslatedWords.GetRows() - 1, sTranslation);
+                m_tTranslatedWords.SetValue(ClassDictionary.ciColumnTerm, m_tTranslatedWords.GetRows() - 1, sOrigString);
+                m_tTranslatedWords.SetValue(ClassDictionary.ciColumnExplanation, m_tTranslatedWords.GetRows() - 1, sTranslation);
             }
             m_sbTranslatedText.Append(sLine);
 
@@ -333,14 +333,14 @@ namespace Dictionary
             sbSplitText.Append(CTRANS_WORDSPLIT);
 
             m_tWords.EraseTable();
-            m_tWords.RedefineTable(1, 0);
+            m_tWords.RedefineTable(CTRANS_WORDCOLS, 0);
             string[] saWords = sbSplitText.ToString().Split(new string[] {CTRANS_WORDSPLIT}, StringSplitOptions.None);
             for (int i = 0; i < saWords.Length; i++)
             {
                 if (saWords[i] != "")
                 {
                     m_tWords.AddRows(1);
-                    m_tWords.SetValue(0, m_tWords.GetRows()-1, saWords[i]);
+                    m_tWords.SetValue(ClassDictionary.ciColumnTerm, m_tWords.GetRows()-1, saWords[i]);
                 }
             }
 

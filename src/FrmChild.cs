@@ -1394,7 +1394,7 @@ namespace Dictionary
             string sTitle;
 
             // The print title is the window name plus the current local time.
-            sTitle = m_sTitle + " - " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            sTitle = m_sTitle + " - " + DateTime.Now.ToString(ClassOptions.DICTIONARY_DATETIME_FORMAT);
 
             // There are four layouts, each with column widths that add up to 100: term and
             // explanation, then date, category or both. Row 0 holds the header texts.

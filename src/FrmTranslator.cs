@@ -135,8 +135,8 @@ namespace Dictionary
             
             if ( ChkSwapColumns.Checked == true )
             {
-                // Column 1 becomes the lookup side and column 0 the output side.
-                tTranslator.SetColumns(1,0);
+                // The explanation column becomes the lookup side and the term column the output side.
+                tTranslator.SetColumns(ClassDictionary.ciColumnExplanation, ClassDictionary.ciColumnTerm);
             }
             
             PrbTranslating.Minimum = 0;
