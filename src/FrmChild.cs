@@ -1496,15 +1496,16 @@ namespace Dictionary
             // The shown entry and the caption are refreshed only on OK, since the dialog works on
             // the dictionary passed by reference; the fields then show the entry now at the
             // current index, so a later modify does not write the old fields over another entry.
-            if (tEditData.ShowDialog() == DialogResult.OK)
+            bool bOk = (tEditData.ShowDialog() == DialogResult.OK);
+
+            tEditData.Dispose();
+            if (bOk)
             {
-                tEditData.Dispose();
                 BtnCurrentEntry_Click(null, null);
                 PerformUpdateTitles(true);
                 return true;
             }
 
-            tEditData.Dispose();
             return false;
         }
 
@@ -1554,14 +1555,10 @@ namespace Dictionary
             // whether OK was pressed.
             m_tOptions.m_tTranslatorPos.SetToForm(tTranslator);
             
-            if (tTranslator.ShowDialog() == DialogResult.OK)
-            {
-                tTranslator.Dispose();
-                return true;
-            }
+            bool bOk = (tTranslator.ShowDialog() == DialogResult.OK);
 
             tTranslator.Dispose();
-            return false;
+            return bOk;
         }
 
         /// <summary>

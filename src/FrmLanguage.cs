@@ -48,10 +48,8 @@ namespace Dictionary
         {
             string sName;
             string sFile;
-            ClassInit tInit = new ClassInit(false, this.m_tOptions.m_sCharsetInternal);
+            ClassInit tInit = new ClassInit(false, this.m_tOptions.m_sCharset);
 
-            tInit.SetCharset(this.m_tOptions.m_sCharset);
-            this.m_tOptions.m_sLanguagesFile = this.m_tOptions.m_sHomeBase + ClassOptions.LANGUAGE_FILE;
             this.m_slLanguageFiles = new List<string>();
             if (!tInit.LoadFromFile(this.m_tOptions.m_sLanguagesFile, true))
                 return;

@@ -12,8 +12,8 @@ namespace Dictionary
 
     public class FrmOptions : Form
     {
-        public ClassOptions m_tOptions;
-        public ClassInit m_tLanguage;
+        private ClassOptions m_tOptions;
+        private ClassInit m_tLanguage;
         // The font of the own font settings, chosen with the font dialog
         private Font m_tFontSettings;
 
@@ -44,7 +44,7 @@ namespace Dictionary
             this.ChkCategoriesFromDictionary.Checked = this.m_tOptions.m_bCategoriesFromDictionary;
 
             // Search
-            this.NumMaxSearchResults.Value = this.m_tOptions.m_iMaxSearchResults;
+            this.NudMaxSearchResults.Value = this.m_tOptions.m_iMaxSearchResults;
             this.EdtSearchWildcard.Text = this.m_tOptions.m_sSearchWildcard;
             this.ChkNoSubstringSearch.Checked = this.m_tOptions.m_bNoSubstringSearch;
             this.ChkNoViceVersaSearch.Checked = this.m_tOptions.m_bNoViceVersaSearch;
@@ -58,8 +58,8 @@ namespace Dictionary
             this.EdtUniqueTermAppendText.Text = this.m_tOptions.m_sUniqueTermAppendText;
             this.ChkUniqueTermsDeleteAll.Checked = this.m_tOptions.m_bUniqueTermsDeleteAll;
             this.EdtClipboardCollectExplanation.Text = this.m_tOptions.m_sClipboardCollectExplanation;
-            this.NumClipboardMinTermLength.Value = this.m_tOptions.m_iClipboardMinTermLength;
-            this.NumClipboardTimerInterval.Value = this.m_tOptions.m_iClipboardTimerInterval;
+            this.NudClipboardMinTermLength.Value = this.m_tOptions.m_iClipboardMinTermLength;
+            this.NudClipboardTimerInterval.Value = this.m_tOptions.m_iClipboardTimerInterval;
             this.ChkClipboardShowWindowOnWatch.Checked = this.m_tOptions.m_bClipboardShowWindowOnWatch;
 
             // Font; without own settings the font dialog starts with the program font
@@ -90,7 +90,7 @@ namespace Dictionary
             this.m_tOptions.m_bCategoriesFromDictionary = this.ChkCategoriesFromDictionary.Checked;
 
             // Search
-            this.m_tOptions.m_iMaxSearchResults = (int)this.NumMaxSearchResults.Value;
+            this.m_tOptions.m_iMaxSearchResults = (int)this.NudMaxSearchResults.Value;
             this.m_tOptions.m_sSearchWildcard = this.EdtSearchWildcard.Text;
             this.m_tOptions.m_bNoSubstringSearch = this.ChkNoSubstringSearch.Checked;
             this.m_tOptions.m_bNoViceVersaSearch = this.ChkNoViceVersaSearch.Checked;
@@ -104,8 +104,8 @@ namespace Dictionary
             this.m_tOptions.m_sUniqueTermAppendText = this.EdtUniqueTermAppendText.Text;
             this.m_tOptions.m_bUniqueTermsDeleteAll = this.ChkUniqueTermsDeleteAll.Checked;
             this.m_tOptions.m_sClipboardCollectExplanation = this.EdtClipboardCollectExplanation.Text;
-            this.m_tOptions.m_iClipboardMinTermLength = (int)this.NumClipboardMinTermLength.Value;
-            this.m_tOptions.m_iClipboardTimerInterval = (int)this.NumClipboardTimerInterval.Value;
+            this.m_tOptions.m_iClipboardMinTermLength = (int)this.NudClipboardMinTermLength.Value;
+            this.m_tOptions.m_iClipboardTimerInterval = (int)this.NudClipboardTimerInterval.Value;
             this.m_tOptions.m_bClipboardShowWindowOnWatch = this.ChkClipboardShowWindowOnWatch.Checked;
 
             // Font, the same choice as FrmDictionary makes at program start
@@ -238,7 +238,7 @@ namespace Dictionary
             this.EdtCategoryPresets = new TextBox();
             this.ChkCategoriesFromDictionary = new CheckBox();
             this.LblMaxSearchResults = new Label();
-            this.NumMaxSearchResults = new NumericUpDown();
+            this.NudMaxSearchResults = new NumericUpDown();
             this.LblSearchWildcard = new Label();
             this.EdtSearchWildcard = new TextBox();
             this.ChkNoSubstringSearch = new CheckBox();
@@ -254,9 +254,9 @@ namespace Dictionary
             this.LblClipboardCollectExplanation = new Label();
             this.EdtClipboardCollectExplanation = new TextBox();
             this.LblClipboardMinTermLength = new Label();
-            this.NumClipboardMinTermLength = new NumericUpDown();
+            this.NudClipboardMinTermLength = new NumericUpDown();
             this.LblClipboardTimerInterval = new Label();
-            this.NumClipboardTimerInterval = new NumericUpDown();
+            this.NudClipboardTimerInterval = new NumericUpDown();
             this.ChkClipboardShowWindowOnWatch = new CheckBox();
             this.ChkUseBuildInFont = new CheckBox();
             this.ChkUseFontSettings = new CheckBox();
@@ -329,7 +329,7 @@ namespace Dictionary
             // TabSearch
             // 
             this.TabSearch.Controls.Add(this.LblMaxSearchResults);
-            this.TabSearch.Controls.Add(this.NumMaxSearchResults);
+            this.TabSearch.Controls.Add(this.NudMaxSearchResults);
             this.TabSearch.Controls.Add(this.LblSearchWildcard);
             this.TabSearch.Controls.Add(this.EdtSearchWildcard);
             this.TabSearch.Controls.Add(this.ChkNoSubstringSearch);
@@ -354,9 +354,9 @@ namespace Dictionary
             this.TabEntries.Controls.Add(this.LblClipboardCollectExplanation);
             this.TabEntries.Controls.Add(this.EdtClipboardCollectExplanation);
             this.TabEntries.Controls.Add(this.LblClipboardMinTermLength);
-            this.TabEntries.Controls.Add(this.NumClipboardMinTermLength);
+            this.TabEntries.Controls.Add(this.NudClipboardMinTermLength);
             this.TabEntries.Controls.Add(this.LblClipboardTimerInterval);
-            this.TabEntries.Controls.Add(this.NumClipboardTimerInterval);
+            this.TabEntries.Controls.Add(this.NudClipboardTimerInterval);
             this.TabEntries.Controls.Add(this.ChkClipboardShowWindowOnWatch);
             this.TabEntries.Location = new Point(4, 24);
             this.TabEntries.Name = "TabEntries";
@@ -486,13 +486,13 @@ namespace Dictionary
             this.LblMaxSearchResults.Text = "Maximum search results (0 = no limit)";
 
             // 
-            // NumMaxSearchResults
+            // NudMaxSearchResults
             // 
-            this.NumMaxSearchResults.Maximum = new decimal(int.MaxValue);
-            this.NumMaxSearchResults.Location = new Point(330, 14);
-            this.NumMaxSearchResults.Name = "NumMaxSearchResults";
-            this.NumMaxSearchResults.Size = new Size(80, 21);
-            this.NumMaxSearchResults.TabIndex = 1;
+            this.NudMaxSearchResults.Maximum = new decimal(int.MaxValue);
+            this.NudMaxSearchResults.Location = new Point(330, 14);
+            this.NudMaxSearchResults.Name = "NudMaxSearchResults";
+            this.NudMaxSearchResults.Size = new Size(80, 21);
+            this.NudMaxSearchResults.TabIndex = 1;
 
             // 
             // LblSearchWildcard
@@ -627,13 +627,13 @@ namespace Dictionary
             this.LblClipboardMinTermLength.Text = "Minimum clipboard term length";
 
             // 
-            // NumClipboardMinTermLength
+            // NudClipboardMinTermLength
             // 
-            this.NumClipboardMinTermLength.Maximum = new decimal(int.MaxValue);
-            this.NumClipboardMinTermLength.Location = new Point(330, 179);
-            this.NumClipboardMinTermLength.Name = "NumClipboardMinTermLength";
-            this.NumClipboardMinTermLength.Size = new Size(80, 21);
-            this.NumClipboardMinTermLength.TabIndex = 8;
+            this.NudClipboardMinTermLength.Maximum = new decimal(int.MaxValue);
+            this.NudClipboardMinTermLength.Location = new Point(330, 179);
+            this.NudClipboardMinTermLength.Name = "NudClipboardMinTermLength";
+            this.NudClipboardMinTermLength.Size = new Size(80, 21);
+            this.NudClipboardMinTermLength.TabIndex = 8;
 
             // 
             // LblClipboardTimerInterval
@@ -645,14 +645,14 @@ namespace Dictionary
             this.LblClipboardTimerInterval.Text = "Clipboard timer interval (ms)";
 
             // 
-            // NumClipboardTimerInterval
+            // NudClipboardTimerInterval
             // 
-            this.NumClipboardTimerInterval.Maximum = new decimal(int.MaxValue);
-            this.NumClipboardTimerInterval.Minimum = new decimal(1);
-            this.NumClipboardTimerInterval.Location = new Point(330, 214);
-            this.NumClipboardTimerInterval.Name = "NumClipboardTimerInterval";
-            this.NumClipboardTimerInterval.Size = new Size(80, 21);
-            this.NumClipboardTimerInterval.TabIndex = 10;
+            this.NudClipboardTimerInterval.Maximum = new decimal(int.MaxValue);
+            this.NudClipboardTimerInterval.Minimum = new decimal(1);
+            this.NudClipboardTimerInterval.Location = new Point(330, 214);
+            this.NudClipboardTimerInterval.Name = "NudClipboardTimerInterval";
+            this.NudClipboardTimerInterval.Size = new Size(80, 21);
+            this.NudClipboardTimerInterval.TabIndex = 10;
 
             // 
             // ChkClipboardShowWindowOnWatch
@@ -868,7 +868,7 @@ namespace Dictionary
         private TextBox EdtCategoryPresets;
         private CheckBox ChkCategoriesFromDictionary;
         private Label LblMaxSearchResults;
-        private NumericUpDown NumMaxSearchResults;
+        private NumericUpDown NudMaxSearchResults;
         private Label LblSearchWildcard;
         private TextBox EdtSearchWildcard;
         private CheckBox ChkNoSubstringSearch;
@@ -884,9 +884,9 @@ namespace Dictionary
         private Label LblClipboardCollectExplanation;
         private TextBox EdtClipboardCollectExplanation;
         private Label LblClipboardMinTermLength;
-        private NumericUpDown NumClipboardMinTermLength;
+        private NumericUpDown NudClipboardMinTermLength;
         private Label LblClipboardTimerInterval;
-        private NumericUpDown NumClipboardTimerInterval;
+        private NumericUpDown NudClipboardTimerInterval;
         private CheckBox ChkClipboardShowWindowOnWatch;
         private CheckBox ChkUseBuildInFont;
         private CheckBox ChkUseFontSettings;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Threading;
 using System.IO;
-using System.Diagnostics;
 
 namespace Dictionary
 {

@@ -256,7 +256,7 @@ namespace Dictionary
 
         private void EnableRun(bool bEnable)
         {
-            foreach (Button tButton in new Button[] { BtnShowAnswer, BtnRight, BtnWrong, BtnPrevious, BtnNext, BtnAutoPlay, BtnRepeatWrongs, BtnRestart })
+            foreach (Button tButton in new Button[] { BtnShowAnswer, BtnRight, BtnWrong, BtnPrevious, BtnNext, BtnAutoPlay })
                 tButton.Enabled = bEnable;
             BtnRepeatWrongs.Enabled = BtnRestart.Enabled = false;
         }

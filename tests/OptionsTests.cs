@@ -48,7 +48,7 @@ namespace Dictionary.Tests
             {
                 RunOptions(tMain, tDialog =>
                 {
-                    TestHelpers.Get<NumericUpDown>(tDialog, "NumMaxSearchResults").Value = 1;
+                    TestHelpers.Get<NumericUpDown>(tDialog, "NudMaxSearchResults").Value = 1;
                     TestHelpers.Get<TextBox>(tDialog, "EdtSearchWildcard").Text = "%";
                     TestHelpers.Get<CheckBox>(tDialog, "ChkNoSubstringSearch").Checked = true;
                     TestHelpers.Get<CheckBox>(tDialog, "ChkNoViceVersaSearch").Checked = true;
@@ -105,7 +105,7 @@ namespace Dictionary.Tests
                 Font tFont = tMain.Font;
                 RunOptions(tMain, tDialog =>
                 {
-                    TestHelpers.Get<NumericUpDown>(tDialog, "NumMaxSearchResults").Value = 1;
+                    TestHelpers.Get<NumericUpDown>(tDialog, "NudMaxSearchResults").Value = 1;
                     TestHelpers.Get<TextBox>(tDialog, "EdtStartupDictionary").Text = "/tmp/x.adc";
                     TestHelpers.Get<CheckBox>(tDialog, "ChkUseBuildInFont").Checked = false;
                     TestHelpers.Get<Button>(tDialog, "BtnColorPanelBack").BackColor = Color.Yellow;
