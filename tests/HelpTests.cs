@@ -1,6 +1,6 @@
-// The link-click job of a dictionary window: a web link goes to the desktop's opener (the
-// stand-in stubs/xdg-open, which logs its target), an internal link searches its term, and
-// without an opener the click fails quietly.
+// ? > Help shows the usage text. The link-click job of a dictionary window: a web link goes to
+// the desktop's opener (the stand-in stubs/xdg-open, which logs its target), an internal link
+// searches its term, and without an opener the click fails quietly.
 using System;
 using System.IO;
 using System.Threading;
@@ -24,6 +24,27 @@ namespace Dictionary.Tests
         private static void ClickLink(FrmChild tChild, string sLink)
         {
             TestHelpers.Call(tChild, "EdtExplanation_LinkClicked", tChild, new LinkClickedEventArgs(sLink));
+        }
+
+        [Fact]
+        public void HelpShowsTheUsageText()
+        {
+            string sText = "";
+            TestHelpers.UseNewSettingsFolder();
+            FrmDictionary tMain = TestHelpers.StartMainWindow();
+            try
+            {
+                Assert.Equal(1, TestHelpers.WithDialog<FrmHelp>(() => TestHelpers.Call(tMain, "MenUsage_Click", null, EventArgs.Empty), tHelp =>
+                {
+                    sText = TestHelpers.Get<RichTextBox>(tHelp, "EdtHelp").Text;
+                    TestHelpers.Click(tHelp, "BtnOK");
+                }));
+                Assert.Contains(ClassOptions.DICTIONARY_INTERNAL_LINK + "house", sText);
+            }
+            finally
+            {
+                tMain.Close();
+            }
         }
 
         [Fact]
